@@ -9,15 +9,14 @@ using UnityEngine;
 public static class Program
 {
     //bloco com o nome e o tag do prefab
-    static GameObject prefab(string name)
+    public static GameObject prefab(string name)
     {
         return new GameObject(name) { tag = name };
     }
 
-    public static void Main(string[] args)
+    //rocha com o StackObj que aponta para os blocos
+    public static GameObject rock()
     {
-        if (args.Length > 4) Random.InitState(int.Parse(args[4]));
-
         GameObject pedra = prefab("pedra");
         StackObj s = pedra.AddComponent<StackObj>();
         s.terra = prefab("terra");
@@ -26,7 +25,14 @@ public static class Program
         s.arvore = prefab("arvore");
         s.neve = prefab("neve");
         s.arvore_neve = prefab("arvore_neve");
+        return pedra;
+    }
 
+    public static void Main(string[] args)
+    {
+        if (args.Length > 4) Random.InitState(int.Parse(args[4]));
+
+        GameObject pedra = rock();
         Map map = new GameObject("map").AddComponent<Map>();
         map.size = int.Parse(args[0]);
         map.water = int.Parse(args[1]);

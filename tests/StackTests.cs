@@ -23,24 +23,6 @@ public class StackTests
         return added(action).Select(g => $"{g.name.Replace("(Clone)", "")} {g.transform.position.x} {g.transform.position.y} {g.transform.position.z}").ToArray();
     }
 
-    static GameObject prefab(string tag)
-    {
-        return new GameObject(tag) { tag = tag };
-    }
-
-    static GameObject rock()
-    {
-        GameObject pedra = prefab("pedra");
-        StackObj s = pedra.AddComponent<StackObj>();
-        s.terra = prefab("chao");
-        s.agua = prefab("agua");
-        s.grama = prefab("grama");
-        s.arvore = prefab("arvore");
-        s.neve = prefab("neve");
-        s.arvore_neve = prefab("arvore_neve");
-        return pedra;
-    }
-
     [Fact]
     public void GeraCubosTypesTheLayers()
     {
@@ -59,7 +41,7 @@ public class StackTests
     [Fact]
     public void GeraCubos2BuildsLandAndWaterColumns()
     {
-        GameObject[] obj = { prefab("pedra"), prefab("chao"), prefab("agua"), prefab("grama"), prefab("arvore") };
+        GameObject[] obj = { Program.prefab("pedra"), Program.prefab("chao"), Program.prefab("agua"), Program.prefab("grama"), Program.prefab("arvore") };
         Stack s = new GameObject("s").AddComponent<Stack>();
 
         s.inicializa3(1, 2, 4, 2, 1, obj);
@@ -72,7 +54,7 @@ public class StackTests
     [Fact]
     public void Inicializa2FindsThePrefabsByTag()
     {
-        foreach (string tag in new[] { "pedra", "chao", "agua", "grama", "arvore" }) prefab(tag);
+        foreach (string tag in new[] { "pedra", "chao", "agua", "grama", "arvore" }) Program.prefab(tag);
         Stack s = new GameObject("s").AddComponent<Stack>();
         s.inicializa2(0, 0, 3, 1, 1);
         Assert.Equal(new[] { "pedra 0 0 0", "chao 0 1 0", "grama 0 2 0", "arvore 0 2.8 0" }, built(s.geraCubos2));
@@ -93,11 +75,11 @@ public class StackTests
     [Fact]
     public void StackObjBuildsGrassSnowAndWater()
     {
-        GameObject pedra = rock();
+        GameObject pedra = Program.rock();
         StackObj s = UnityEngine.Object.Instantiate(pedra, new Vector3(7, 0, 8), Quaternion.identity).GetComponent<StackObj>();
-        Assert.Equal(new[] { "chao 7 1 8", "grama 7 2 8", "arvore 7 3 8" }, built(() => s.Initialize(3, 3, 2, 1)));
-        Assert.Equal(new[] { "chao 7 1 8", "neve 7 2 8", "arvore_neve 7 3 8" }, built(() => s.Initialize(3, 2, 2, 1)));
-        Assert.Equal(new[] { "chao 7 1 8", "agua 7 2 8" }, built(() => s.Initialize(2, 6, 3, 1)));
+        Assert.Equal(new[] { "terra 7 1 8", "grama 7 2 8", "arvore 7 3 8" }, built(() => s.Initialize(3, 3, 2, 1)));
+        Assert.Equal(new[] { "terra 7 1 8", "neve 7 2 8", "arvore_neve 7 3 8" }, built(() => s.Initialize(3, 2, 2, 1)));
+        Assert.Equal(new[] { "terra 7 1 8", "agua 7 2 8" }, built(() => s.Initialize(2, 6, 3, 1)));
     }
 
     [Fact]
@@ -108,7 +90,7 @@ public class StackTests
         map.water = 4;
         map.snow_height = 6;
         map.tree_density = 0.5f;
-        map.stack = rock();
+        map.stack = Program.rock();
         GameObject[] objs = added(() => typeof(Map).GetMethod("Start", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(map, null));
 
         GameObject[] stacks = objs.Where(g => g.GetComponent<StackObj>() != null).ToArray();
